@@ -1,0 +1,10 @@
+namespace Photomesh.API.Interfaces
+{
+  public class StepPercentStatus
+  {
+    public float PercentOfSuccess { get; set; }
+    public float PercentOfErrors { get; set; }
+    public float PercentOfRetries { get; set; }
+    public float PercentOfInProcess { get; set; }
+  }
+}
