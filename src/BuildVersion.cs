@@ -8,6 +8,7 @@ namespace Photomesh.API
   /// </summary>
   [DataContract(Namespace = "", Name = "BuildVersion")]
 
+  [Serializable]
   public class BuildVersion
   {
     [DataMember(Name = "Path")]

@@ -21,10 +21,6 @@ namespace Photomesh.API.Enums
     I3S = 0x80,
     Orthophoto = 0x400,
     DSM = 0x800,
-    /// <summary>
-    /// 4196 is written in decimal and is not a single bit; it equals 0x1064 and overlaps OBJ,
-    /// Cesium and LAS.
-    /// </summary>
-    DTM = 4196,
+    DTM = 0x1000,
   }
 }

@@ -6,6 +6,7 @@ using System.Runtime.Serialization.Json;
 namespace Photomesh.API.Interfaces
 {
   [DataContract(Namespace = "", Name = "PhotosFolder")]
+  [Serializable]
   public class PhotosFolder
   {
     [DataMember(Name = "Folder")]

@@ -8,6 +8,7 @@ namespace Photomesh.API.Interfaces
   /// <summary>
   /// Snapshot of a project's state, returned by GetStatus and passed to OnStatusReport.
   /// </summary>
+  [Serializable]
   public class ProjectStatus
   {
     public Version PhotomeshVersion { get; set; }

@@ -20,7 +20,7 @@ namespace Photomesh.API.Interfaces
 
     private Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
     {
-      return null;
+      return LoadFrom(Path.Combine(basePath, new AssemblyName(args.Name).Name + ".dll"));
     }
 
     string basePath = string.Empty;

@@ -1,5 +1,8 @@
+using System;
+
 namespace Photomesh.API.Interfaces
 {
+  [Serializable]
   public class StepPercentStatus
   {
     public float PercentOfSuccess { get; set; }
