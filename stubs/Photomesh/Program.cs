@@ -156,6 +156,7 @@ namespace PhotoMesh.UI
     public void LoadBuildVersion(string buildVersionName, bool saveCurrentBuild, bool forceUpgrade = false) => buildName = buildVersionName;
     public string GetRecentProjects() => path;
 
+#pragma warning disable 67
     public event OnLogMessageDelegate OnLogMessage;
     public event OnProgressChangeDelegate OnProgressChange;
     public event OnProgressPercentDelegate OnProgress;
@@ -166,6 +167,7 @@ namespace PhotoMesh.UI
     public event OnLoadPhotosFinishedDelegate OnLoadPhotosFinished;
     public event OnStatusReportDelegate OnStatusReport;
     public event OnBuildFusersDelegate OnBuildFusersReport;
+#pragma warning restore 67
 
     public void SetCommand(string CommandName) { }
     public string GetRestApiInfo() => string.Empty;
