@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Photomesh.API.Enums;
 using Photomesh.API.Exceptions;
 using Photomesh.API.Interfaces;
@@ -51,6 +52,13 @@ namespace Photomesh.API.Tests
 
       project.NewBuildVersion(true, "Build_2");
       Assert.Equal(new[] { "Build_1", "Build_2" }, project.GetBuildVersions().Select(v => v.Name));
+
+      var again = Creator.GetPhotomeshInstance(folder, true);
+      Assert.Throws<ProjectNotOpenedException>(() => again.Project.GetStatus());
+
+      var missing = Task.Run(() => Creator.GetPhotomeshInstance(Path.Combine(folder, "missing"), true));
+      var error = Assert.Throws<AggregateException>(() => missing.Wait(10000));
+      Assert.IsType<FileNotFoundException>(error.InnerException);
     }
   }
 }

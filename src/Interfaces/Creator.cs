@@ -23,6 +23,7 @@ namespace Photomesh.API.Interfaces
 
 
       Proxy proxy = null;
+      Exception error = null;
 
       Guid.NewGuid();
 
@@ -49,9 +50,9 @@ namespace Photomesh.API.Interfaces
           proxy = (Proxy)domain.CreateInstanceFromAndUnwrap(typeof(Proxy).Assembly.CodeBase, typeof(Proxy).FullName);
           proxy.RunPhotomesh(Path.Combine(PhotomeshInstalledPath, "Photomesh.exe"));
         }
-        catch
+        catch (Exception ex)
         {
-
+          error = ex;
         }
       });
 
@@ -60,19 +61,20 @@ namespace Photomesh.API.Interfaces
       th.Start();
       isCreated = true;
 
-      while (isCreated)
+      while (isCreated && error == null)
       {
         try
         {
-          // Polls every 50 ms for a named mutex "PhotomeshStarted". The loop ends only when this
-          // call did not create it, which means another holder already owns the name.
+          // Polls every 50 ms for a named mutex "PhotomeshStarted". The loop ends when this call did
+          // not create it, which means another holder already owns the name, and the started
+          // application hands out its API, or when the worker thread failed.
           using (System.Threading.Mutex globalLock = new System.Threading.Mutex(true, "PhotomeshStarted", out bool created))
           {
             // if we created it (so it didn't exist before) release it immediately
             if (created)
               globalLock.ReleaseMutex();
 
-            isCreated = created;
+            isCreated = created || (object)proxy?.getApi() == null;
 
           }
         }
@@ -80,7 +82,8 @@ namespace Photomesh.API.Interfaces
         Thread.Sleep(50);
       }
 
-      // proxy must have been assigned by the worker thread by now, or this throws.
+      if (error != null)
+        throw error;
       lastInstance = (IPhotomesh)proxy.getApi();
       return lastInstance;
     }

@@ -62,6 +62,7 @@ namespace Photomesh.API.Interfaces
       }
       catch (Exception ex)
       {
+        throw;
       }
     }
 
