@@ -25,8 +25,6 @@ namespace Photomesh.API.Interfaces
       Proxy proxy = null;
       Exception error = null;
 
-      Guid.NewGuid();
-
       var isCreated = false;
       // The application runs on its own thread, because its entry point blocks for as long as it
       // runs.
@@ -44,7 +42,6 @@ namespace Photomesh.API.Interfaces
           Evidence adevidence = AppDomain.CurrentDomain.Evidence;
 
           var domain = AppDomain.CreateDomain("MyDomain", adevidence, appSetup, new PermissionSet(PermissionState.Unrestricted));
-          var path = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
           // The proxy is created inside the new domain, and the call returns a remoting reference
           // to it.
           proxy = (Proxy)domain.CreateInstanceFromAndUnwrap(typeof(Proxy).Assembly.CodeBase, typeof(Proxy).FullName);
