@@ -41,8 +41,7 @@ namespace Photomesh.API.Interfaces
 
         if (_photomesh == null)
         {
-          var instance = program.GetProperty("PhotomeshApi").GetValue(null);
-          _photomesh = instance;
+          _photomesh = program.GetProperty("PhotomeshApi").GetValue(null);
         }
 
         return _photomesh;
@@ -60,7 +59,7 @@ namespace Photomesh.API.Interfaces
         // LoadFile loads the exact file by path, without probing, and basePath keeps its folder.
         mainAssembly = Assembly.LoadFile(assemblyPath);
       }
-      catch (Exception ex)
+      catch (Exception)
       {
         throw;
       }
@@ -72,7 +71,7 @@ namespace Photomesh.API.Interfaces
       {
         return Assembly.LoadFrom(assembly);
       }
-      catch (Exception ex)
+      catch (Exception)
       {
         return null;
       }
