@@ -34,6 +34,6 @@ namespace Photomesh.API.Interfaces
     /// Math.Round rounds half to even by default, so 2.5 becomes 2 and 3.5 becomes 4.
     /// </summary>
     public static explicit operator Point(Point2D point2D) => new Point((int)Math.Round(point2D.X), (int)Math.Round(point2D.Y));
-    public static explicit operator Point2D(Point point2D) => new Point2D(point2D.X, point2D.Y);
+    public static explicit operator Point2D(Point point) => new Point2D(point.X, point.Y);
   }
 }
